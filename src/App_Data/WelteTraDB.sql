@@ -130,4 +130,41 @@ CREATE TABLE sale_return_bill_detail (
 -- Stored procedures: parameter names as the context's ObjectParameters; columns qualified,
 -- since a parameter hides a column of the same name.
 DELIMITER //
+
+-- Articles and stock (ArticleController)
+CREATE PROCEDURE Insert_Artical(artical_no INT, artical_name VARCHAR(100), color VARCHAR(50), stock_danger INT, pair_rate INT, pair_disc INT, a_status BOOLEAN)
+INSERT INTO artical (artical_no, artical_name, color, stock_in_danger_limit, pair_rate, pair_disc, a_status)
+VALUES (artical_no, artical_name, color, stock_danger, pair_rate, pair_disc, a_status)//
+
+CREATE PROCEDURE Update_Artical(artical_no INT, artical_name VARCHAR(100), color VARCHAR(50), stock_danger INT, pair_rate INT, pair_disc INT, a_status BOOLEAN)
+UPDATE artical a SET a.stock_in_danger_limit = stock_danger, a.pair_rate = pair_rate, a.pair_disc = pair_disc, a.a_status = a_status
+WHERE a.artical_no = artical_no AND a.artical_name = artical_name AND a.color = color//
+
+CREATE PROCEDURE Add_Stock(artical_no INT, artical_name VARCHAR(100), qty INT, color VARCHAR(50))
+IF EXISTS (SELECT 1 FROM stock s WHERE s.artical_no = artical_no AND s.artical_name = artical_name AND s.color = color) THEN
+    UPDATE stock s SET s.qty = s.qty + qty WHERE s.artical_no = artical_no AND s.artical_name = artical_name AND s.color = color;
+ELSE
+    INSERT INTO stock (artical_no, artical_name, qty, color) VALUES (artical_no, artical_name, qty, color);
+END IF//
+
+CREATE PROCEDURE Edit_Stock(artical_no INT, artical_name VARCHAR(100), qty INT, color VARCHAR(50))
+UPDATE stock s SET s.qty = qty WHERE s.artical_no = artical_no AND s.artical_name = artical_name AND s.color = color//
+
+-- count 1: the colours of that number and name; count 3: the series of the number's first three digits.
+CREATE PROCEDURE Artical_By_Id(artical_no VARCHAR(20), articalname VARCHAR(100), count INT)
+SELECT a.artical_no, a.artical_name, a.color, a.stock_in_danger_limit, a.pair_rate, a.pair_disc FROM artical a
+WHERE (count = 1 AND a.artical_no = artical_no AND a.artical_name = articalname)
+   OR (count = 3 AND LEFT(a.artical_no, 3) = LEFT(artical_no, 3))
+ORDER BY a.artical_no, a.artical_name, a.color//
+
+CREATE PROCEDURE Get_Stock_BY_ID(artical INT, articalname VARCHAR(100))
+SELECT s.st_id, s.artical_no, s.artical_name, s.qty, s.color FROM stock s
+WHERE s.artical_no = artical AND s.artical_name = articalname ORDER BY s.color//
+
+CREATE PROCEDURE Get_Artical_Names_BY_ArticalNo(articalno INT)
+SELECT DISTINCT a.artical_name FROM artical a WHERE a.artical_no = articalno ORDER BY a.artical_name//
+
+CREATE PROCEDURE Get_Artical_Colors_Names_BY_ArticalNo(articalno INT, articalname VARCHAR(100))
+SELECT a.color FROM artical a WHERE a.artical_no = articalno AND a.artical_name = articalname ORDER BY a.color//
+
 DELIMITER ;
