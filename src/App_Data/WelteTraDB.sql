@@ -167,4 +167,59 @@ SELECT DISTINCT a.artical_name FROM artical a WHERE a.artical_no = articalno ORD
 CREATE PROCEDURE Get_Artical_Colors_Names_BY_ArticalNo(articalno INT, articalname VARCHAR(100))
 SELECT a.color FROM artical a WHERE a.artical_no = articalno AND a.artical_name = articalname ORDER BY a.color//
 
+-- Customers, their discounts, pendings and receipts (CustomerController)
+CREATE PROCEDURE Insert_Customer(c_name VARCHAR(100), mobile DECIMAL(18,0), book_page INT, c_address VARCHAR(200), status BOOLEAN)
+INSERT INTO customer (c_name, mobile_no, book_page_no, c_address, c_status) VALUES (c_name, mobile, book_page, c_address, status)//
+
+CREATE PROCEDURE Update_Customer(c_name VARCHAR(100), mobile DECIMAL(18,0), book_page INT, c_address VARCHAR(200), status BOOLEAN)
+UPDATE customer c SET c.mobile_no = mobile, c.book_page_no = book_page, c.c_address = c_address, c.c_status = status
+WHERE c.c_name = c_name//
+
+CREATE PROCEDURE Add_Special_Customer(c_name VARCHAR(100), artical_no INT, artical_name VARCHAR(100), pair_rate INT, pair_disc INT, disc_for_all INT, s_status BOOLEAN)
+INSERT INTO special_customer (c_name, artical_no, artical_name, pair_rate, pair_disc, disc_for_all_articals, s_status)
+VALUES (c_name, artical_no, artical_name, pair_rate, pair_disc, disc_for_all, s_status)//
+
+CREATE PROCEDURE Special_Customer_BY_Name(name VARCHAR(100))
+SELECT sc.sc_id, sc.c_name, sc.artical_no, sc.artical_name, sc.pair_rate, sc.pair_disc, sc.disc_for_all_articals, sc.s_status
+FROM special_customer sc WHERE sc.c_name = name ORDER BY sc.sc_id//
+
+CREATE PROCEDURE Get_Artical_Price(artical_number INT, artical_name VARCHAR(100))
+SELECT DISTINCT a.pair_rate FROM artical a WHERE a.artical_no = artical_number AND a.artical_name = artical_name//
+
+-- A customer's balance is the reciepts row: dues and the net pending amount.
+CREATE PROCEDURE Insert_Pendings(c_name VARCHAR(100), invoice_no INT, artical_no INT, artical_name VARCHAR(100), color VARCHAR(50), qty INT, p_date DATETIME, amount INT)
+BEGIN
+    INSERT INTO pending_amounts (c_name, invoice_no, artical_no, artical_name, color, qty, p_date, amount)
+    VALUES (c_name, invoice_no, artical_no, artical_name, color, qty, p_date, amount);
+    INSERT INTO reciepts (c_name, dues, pending_amount) VALUES (c_name, 0, amount)
+    ON DUPLICATE KEY UPDATE reciepts.pending_amount = IFNULL(reciepts.pending_amount, 0) + amount;
+END//
+
+CREATE PROCEDURE Update_Pending_Amount(amount INT, c_name VARCHAR(100))
+INSERT INTO reciepts (c_name, dues, pending_amount) VALUES (c_name, 0, amount)
+ON DUPLICATE KEY UPDATE reciepts.pending_amount = amount//
+
+CREATE PROCEDURE Pending_Details_By_Date(name VARCHAR(100))
+SELECT p.p_id, p.c_name, p.invoice_no, p.artical_no, p.artical_name, p.color, p.qty, p.p_date, p.amount
+FROM pending_amounts p WHERE p.c_name = name ORDER BY p.p_date, p.p_id//
+
+CREATE PROCEDURE Recieve_Payment(c_name VARCHAR(100), claim INT, dues_prev INT, payment INT, pending_amount INT, r_date DATETIME, remaining INT, pending_payment INT, total_recieve_payment INT)
+BEGIN
+    INSERT INTO reciepts_detail (c_name, dues_prev, pending_amount, payment, pending_payment, claim, remaining, r_date)
+    VALUES (c_name, dues_prev, pending_amount, payment, pending_payment, claim, remaining, r_date);
+    INSERT INTO reciepts (c_name, dues, pending_amount) VALUES (c_name, dues_prev - total_recieve_payment, pending_amount - pending_payment)
+    ON DUPLICATE KEY UPDATE reciepts.dues = dues_prev - total_recieve_payment, reciepts.pending_amount = pending_amount - pending_payment;
+END//
+
+CREATE PROCEDURE Update_Recievable_Amount(c_name VARCHAR(100), dues DECIMAL(18,2), pending_amount INT)
+INSERT INTO reciepts (c_name, dues, pending_amount) VALUES (c_name, dues, pending_amount)
+ON DUPLICATE KEY UPDATE reciepts.dues = dues, reciepts.pending_amount = pending_amount//
+
+CREATE PROCEDURE get_pending_bills(cus_name VARCHAR(100))
+SELECT s.invoice_no, s.customer_name, s.total_amount, s.item_qty, s.s_date, s.payable_total_amount
+FROM sale_bill s WHERE s.customer_name = cus_name AND NOT IFNULL(s.verification_status, 0) ORDER BY s.invoice_no//
+
+CREATE PROCEDURE Customer_Auto_Name(term VARCHAR(100))
+SELECT c.c_name FROM customer c WHERE c.c_name LIKE CONCAT(term, '%') ORDER BY c.c_name//
+
 DELIMITER ;

@@ -1,4 +1,3 @@
-using System.Web;
 using System.Web.Mvc;
 
 namespace LanriVex_ver_1._0.Tests
@@ -8,9 +7,19 @@ namespace LanriVex_ver_1._0.Tests
     /// </summary>
     public static class Page
     {
+        /// <summary>
+        /// "name=value&amp;..." as posted, values as typed. Not through HttpUtility: under Mono it
+        /// switches the process to the web configuration, where the tests' connection string is not.
+        /// </summary>
         public static FormCollection Form(string fields)
         {
-            return new FormCollection(HttpUtility.ParseQueryString(fields));
+            var form = new FormCollection();
+            foreach (var field in fields.Split('&'))
+            {
+                var pair = field.Split('=');
+                form.Add(pair[0], pair[1]);
+            }
+            return form;
         }
 
         public static string Message(ActionResult result)
