@@ -222,4 +222,64 @@ FROM sale_bill s WHERE s.customer_name = cus_name AND NOT IFNULL(s.verification_
 CREATE PROCEDURE Customer_Auto_Name(term VARCHAR(100))
 SELECT c.c_name FROM customer c WHERE c.c_name LIKE CONCAT(term, '%') ORDER BY c.c_name//
 
+-- Sales, sale returns, the bill and its verification (HomeController)
+CREATE PROCEDURE Insert_sale_bill(customer_name VARCHAR(100), date DATETIME, invoice_no INT, item_qty INT, total_amount INT, verification_status BOOLEAN, payable_amount INT)
+INSERT INTO sale_bill (invoice_no, customer_name, total_amount, item_qty, s_date, verification_status, payable_total_amount)
+VALUES (invoice_no, customer_name, total_amount, item_qty, date, verification_status, payable_amount)//
+
+-- The line is numbered max + 1, as Sale_Detail numbers the Row_Id that the page removes it by.
+CREATE PROCEDURE Insert_Sale_detail(amount INT, artical_no INT, artical_name VARCHAR(100), invoice_no INT, color VARCHAR(50), pair_disc INT, pair_rate INT, qty INT, item_qty INT, total_amount INT, payable_amount INT)
+BEGIN
+    INSERT INTO sale_bill_detail (sb_id, invoice_no, artical_no, artical_name, color, pair_rate, pair_disc, qty, amount)
+    SELECT IFNULL(MAX(d.sb_id), 0) + 1, invoice_no, artical_no, artical_name, color, pair_rate, pair_disc, qty, amount FROM sale_bill_detail d;
+    UPDATE sale_bill s SET s.item_qty = item_qty, s.total_amount = total_amount, s.payable_total_amount = payable_amount
+    WHERE s.invoice_no = invoice_no;
+    UPDATE stock st SET st.qty = st.qty - qty WHERE st.artical_no = artical_no AND st.artical_name = artical_name AND st.color = color;
+END//
+
+-- The customer's discount for that article, else their latest discount for all articles; no row when neither.
+CREATE PROCEDURE Get_Disc_For_SpecialCustomers(artical_no INT, artical_name VARCHAR(100), name VARCHAR(100))
+SELECT d.disc FROM (SELECT IFNULL(
+    (SELECT sc.pair_disc FROM special_customer sc WHERE sc.c_name = name AND sc.artical_no = artical_no AND sc.artical_name = artical_name ORDER BY sc.sc_id DESC LIMIT 1),
+    (SELECT sc.disc_for_all_articals FROM special_customer sc WHERE sc.c_name = name ORDER BY sc.sc_id DESC LIMIT 1)) AS disc) d
+WHERE d.disc IS NOT NULL//
+
+CREATE PROCEDURE Del_Sale_detail_Row(rowid INT, total_amount INT, item_qty INT, invoice INT)
+BEGIN
+    UPDATE stock st JOIN sale_bill_detail d ON st.artical_no = d.artical_no AND st.artical_name = d.artical_name AND st.color = d.color
+    SET st.qty = st.qty + d.qty WHERE d.sb_id = rowid;
+    UPDATE sale_bill s SET s.total_amount = total_amount, s.item_qty = item_qty WHERE s.invoice_no = invoice;
+    DELETE FROM sale_bill_detail WHERE sale_bill_detail.sb_id = rowid;
+END//
+
+CREATE PROCEDURE Insert_sale_return_bill(customer_name VARCHAR(100), date DATETIME, invoice_no INT, item_qty INT, total_amount INT, verification_status BOOLEAN, payable_amount INT)
+INSERT INTO sale_return_bill (invoice_no, customer_name, total_amount, payable_total_amount, item_qty, s_date, verification_status)
+VALUES (invoice_no, customer_name, total_amount, payable_amount, item_qty, date, verification_status)//
+
+CREATE PROCEDURE Insert_Sale_Return_detail(amount INT, artical_no INT, artical_name VARCHAR(100), invoice_no INT, color VARCHAR(50), pair_disc INT, pair_rate INT, qty INT, item_qty INT, total_amount INT, payable_amount INT, name VARCHAR(100), current_actual_recievable INT)
+BEGIN
+    INSERT INTO sale_return_bill_detail (invoice_no, artical_no, artical_name, color, pair_rate, pair_disc, qty, amount)
+    VALUES (invoice_no, artical_no, artical_name, color, pair_rate, pair_disc, qty, amount);
+    UPDATE sale_return_bill r SET r.item_qty = item_qty, r.total_amount = total_amount, r.payable_total_amount = payable_amount
+    WHERE r.invoice_no = invoice_no;
+    UPDATE stock st SET st.qty = st.qty + qty WHERE st.artical_no = artical_no AND st.artical_name = artical_name AND st.color = color;
+    INSERT INTO reciepts (c_name, dues, pending_amount) VALUES (name, -current_actual_recievable, 0)
+    ON DUPLICATE KEY UPDATE reciepts.dues = IFNULL(reciepts.dues, 0) - current_actual_recievable;
+END//
+
+CREATE PROCEDURE Get_Report_Data(invoice INT)
+SELECT d.artical_no, d.artical_name, d.pair_rate, d.pair_disc, d.qty, d.amount, s.customer_name, s.total_amount, s.item_qty, s.s_date
+FROM sale_bill s JOIN sale_bill_detail d ON d.invoice_no = s.invoice_no WHERE s.invoice_no = invoice ORDER BY d.sb_id//
+
+-- Adds the bill's payable amount to the customer's dues once; the last statement counts the verified bill.
+CREATE PROCEDURE sale_verification(invoice INT, name VARCHAR(100))
+BEGIN
+    INSERT INTO reciepts (c_name, dues, pending_amount)
+    SELECT s.customer_name, s.payable_total_amount, 0 FROM sale_bill s
+    WHERE s.invoice_no = invoice AND s.customer_name = name AND NOT IFNULL(s.verification_status, 0)
+    ON DUPLICATE KEY UPDATE reciepts.dues = IFNULL(reciepts.dues, 0) + VALUES(dues);
+    UPDATE sale_bill s SET s.verification_status = 1
+    WHERE s.invoice_no = invoice AND s.customer_name = name AND NOT IFNULL(s.verification_status, 0);
+END//
+
 DELIMITER ;

@@ -42,7 +42,7 @@ namespace LanriVex_ver_1._0.Controllers
 
 
 
-                    var MAX_ID = db.sale_bill.Max(p => p.invoice_no);
+                    var MAX_ID = db.sale_bill.Max(p => (int?)p.invoice_no) ?? 0;
 
                     MAX_ID = MAX_ID + 1;
                     ViewBag.invoice_no = MAX_ID;
@@ -81,7 +81,7 @@ namespace LanriVex_ver_1._0.Controllers
                     Sale_Details getAmount = new Sale_Details();
                     int? Record = 0;
                     artical getPairRate = db.articals.Find(Convert.ToInt32(rote[5]), rote[7], rote[11]);
-                    int? MAX_ID = db.sale_bill_detail.Max(p => p.sb_id);
+                    int? MAX_ID = db.sale_bill_detail.Max(p => (int?)p.sb_id);
 
                     if (MAX_ID == null)
                     {
@@ -303,7 +303,7 @@ namespace LanriVex_ver_1._0.Controllers
 
         public JsonResult Sale_Return_Detail(string funcParam)
         {
-            Helper.Msg = "";
+            Helper.Msg = null;
             string[] rote = funcParam.Split('&', '=');
             WelteTraDBEntities3 db = new WelteTraDBEntities3();
             try

@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Configuration;
+using System.Linq;
 using System.Data.Entity.Core.EntityClient;
 using MySql.Data.MySqlClient;
 
@@ -21,6 +24,28 @@ namespace LanriVex_ver_1._0.Tests
         /// <summary>Runs one statement whose values are @p0, @p1, ...; returns the affected rows.</summary>
         public static int Execute(string sql, params object[] values)
         {
+            return Run(sql, values, command => command.ExecuteNonQuery());
+        }
+
+        /// <summary>The rows of a query, each as its values joined by spaces.</summary>
+        public static List<string> Rows(string sql, params object[] values)
+        {
+            return Run(sql, values, command =>
+            {
+                var rows = new List<string>();
+                using (var reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        rows.Add(string.Join(" ", Enumerable.Range(0, reader.FieldCount).Select(reader.GetValue)));
+                    }
+                }
+                return rows;
+            });
+        }
+
+        private static T Run<T>(string sql, object[] values, Func<MySqlCommand, T> run)
+        {
             using (var connection = new MySqlConnection(ConnectionString))
             using (var command = new MySqlCommand(sql, connection))
             {
@@ -29,7 +54,7 @@ namespace LanriVex_ver_1._0.Tests
                     command.Parameters.AddWithValue("@p" + i, values[i]);
                 }
                 connection.Open();
-                return command.ExecuteNonQuery();
+                return run(command);
             }
         }
 
