@@ -282,4 +282,47 @@ BEGIN
     WHERE s.invoice_no = invoice AND s.customer_name = name AND NOT IFNULL(s.verification_status, 0);
 END//
 
+-- Reports (HomeController). A range takes whole days: the end date arrives at 00:00.
+CREATE PROCEDURE Get_Sale_Date_Wise(sdate DATETIME, enddate DATETIME)
+SELECT s.invoice_no, s.customer_name, s.total_amount, s.item_qty FROM sale_bill s
+WHERE DATE(s.s_date) BETWEEN DATE(sdate) AND DATE(enddate) ORDER BY s.invoice_no//
+
+CREATE PROCEDURE Get_Sale_Date_Name_Wise(name VARCHAR(100), sdate DATETIME, enddate DATETIME)
+SELECT s.invoice_no, s.customer_name, s.total_amount, s.item_qty FROM sale_bill s
+WHERE s.customer_name = name AND DATE(s.s_date) BETWEEN DATE(sdate) AND DATE(enddate) ORDER BY s.invoice_no//
+
+CREATE PROCEDURE Get_Sale_Date_Invoice_Wise(invoice INT, sdate DATETIME, enddate DATETIME)
+SELECT s.invoice_no, s.customer_name, s.total_amount, s.item_qty FROM sale_bill s
+WHERE s.invoice_no = invoice AND DATE(s.s_date) BETWEEN DATE(sdate) AND DATE(enddate)//
+
+CREATE PROCEDURE Get_Sale_Name_Wise(name VARCHAR(100))
+SELECT s.invoice_no, s.customer_name, s.total_amount, s.item_qty, s.s_date, s.verification_status, s.payable_total_amount
+FROM sale_bill s WHERE s.customer_name = name ORDER BY s.invoice_no//
+
+CREATE PROCEDURE Get_Sale_Invoice_Wise(invoice INT)
+SELECT d.sb_id, d.invoice_no, d.artical_no, d.artical_name, d.color, d.pair_rate, d.pair_disc, d.qty, d.amount
+FROM sale_bill_detail d WHERE d.invoice_no = invoice ORDER BY d.sb_id//
+
+-- The sums go through INT variables: SUM alone gives DECIMAL, and the result classes read int.
+CREATE PROCEDURE get_total_sale_bill(datbegin DATETIME, enddate DATETIME)
+BEGIN
+    DECLARE TotalAmount, TotalItems INT;
+    SELECT SUM(s.total_amount), SUM(s.item_qty) INTO TotalAmount, TotalItems FROM sale_bill s
+    WHERE DATE(s.s_date) BETWEEN DATE(datbegin) AND DATE(enddate);
+    SELECT TotalAmount, TotalItems;
+END//
+
+CREATE PROCEDURE get_total_reciepts(datbegin DATETIME, enddate DATETIME)
+BEGIN
+    DECLARE TotalPayment, TotalPeendingPayment, TotalClaim INT;
+    SELECT SUM(r.payment), SUM(r.pending_payment), SUM(r.claim) INTO TotalPayment, TotalPeendingPayment, TotalClaim
+    FROM reciepts_detail r WHERE DATE(r.r_date) BETWEEN DATE(datbegin) AND DATE(enddate);
+    SELECT TotalPayment, TotalPeendingPayment, TotalClaim;
+END//
+
+CREATE PROCEDURE get_stock_in_danger()
+SELECT a.artical_no, a.artical_name, a.color, a.stock_in_danger_limit, st.qty FROM stock st
+JOIN artical a ON a.artical_no = st.artical_no AND a.artical_name = st.artical_name AND a.color = st.color
+WHERE st.qty <= a.stock_in_danger_limit ORDER BY a.artical_no, a.artical_name, a.color//
+
 DELIMITER ;
