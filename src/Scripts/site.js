@@ -29,12 +29,17 @@ function fillList(list, items) {
 }
 
 // Shows JSON rows as a table with the given columns (else the first row's); a JSON string as a message.
-function showRows(element, rows, columns) {
+// links, when given, maps a column to the address its value is appended to: { Invoice_No: '/Home/Salebill?invoice=' }.
+function showRows(element, rows, columns, links) {
     if (typeof rows === 'string') { element.textContent = rows; return; }
     columns = columns || Object.keys(rows[0] || {});
+    links = links || {};
     var html = '<table border="1"><tr>' + columns.map(function (c) { return '<th>' + c + '</th>'; }).join('') + '</tr>';
     rows.forEach(function (row) {
-        html += '<tr>' + columns.map(function (c) { return '<td>' + text(row[c]) + '</td>'; }).join('') + '</tr>';
+        html += '<tr>' + columns.map(function (c) {
+            var value = text(row[c]);
+            return '<td>' + (links[c] ? '<a href="' + links[c] + encodeURIComponent(row[c]) + '">' + value + '</a>' : value) + '</td>';
+        }).join('') + '</tr>';
     });
     element.innerHTML = html + '</table>';
 }
