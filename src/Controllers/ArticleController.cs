@@ -103,7 +103,7 @@ namespace LanriVex_ver_1._0.Controllers
             {
                 try
                 {
-                    if (fc["artical_id"] == "" || fc["artical_name"] == "" || fc["color"] == "" || fc["qty"] == "")
+                    if (String.IsNullOrEmpty(fc["artical_id"]) || String.IsNullOrEmpty(fc["artical_name"]) || String.IsNullOrEmpty(fc["color"]) || String.IsNullOrEmpty(fc["qty"]))
                     {
                         ViewBag.Title = "Warning!";
                         ViewBag.ex = "Please Fill All Fields...";
@@ -137,7 +137,7 @@ namespace LanriVex_ver_1._0.Controllers
             {
                 try
                 {
-                    if (fc["artical_id"] == "" || fc["artical_name"] == "" || fc["color"] == "" || fc["qty"] == "")
+                    if (String.IsNullOrEmpty(fc["artical_id"]) || String.IsNullOrEmpty(fc["artical_name"]) || String.IsNullOrEmpty(fc["color"]) || String.IsNullOrEmpty(fc["qty"]))
                     {
                         ViewBag.Title = "Warning!";
                         ViewBag.ex = "Please Fill All Fields...";

@@ -215,7 +215,7 @@ namespace LanriVex_ver_1._0.Controllers
                         pend.color = fc["color"];
                         pend.qty = Convert.ToInt32(fc["qty"]);
                         pend.amount =Convert.ToInt32( fc["amount"]);
-                        if (fc["date"] != "dd/mm/yyyy")
+                        if (fc["date"] != "dd/mm/yyyy" && fc["date"] != "")
                         {
                             pend.p_date = Convert.ToDateTime(fc["date"]);
                         }
@@ -304,7 +304,7 @@ namespace LanriVex_ver_1._0.Controllers
             {
                 try
                 {
-                    if (fc["cus_name"] == "" || fc["dues"] == "" || fc["Pending_Amount"] == "" || fc["dues_payment"] == "" || fc["claim"] == "" || fc["pending_payment"]=="" || fc["remaining"] == "")
+                    if (fc["cus_name"] == "" || fc["dues"] == "" || fc["Pending_Amount"] == "" || fc["dues_payment"] == "" || fc["claim"] == "" || fc["pending_payment"]=="" || fc["remaining"] == "" || fc["date"] == "")
                     {
                         ViewBag.Title = "Warning!";
                         dynamic ex = "Please Fill All Fields...";
@@ -358,8 +358,8 @@ namespace LanriVex_ver_1._0.Controllers
 
             
 
-            Helper.Total_Amount = 0;
-            Helper.Actual_Payable_Total_Amount = 0;
+            int? Total_Amount = 0;
+            int? Actual_Payable_Total_Amount = 0;
             
             using (WelteTraDBEntities3 CustomerDb = new WelteTraDBEntities3())
             {
@@ -390,8 +390,8 @@ namespace LanriVex_ver_1._0.Controllers
 
                         i = 1;
 
-                        Helper.Total_Amount += Objgp.total_amount;
-                        Helper.Actual_Payable_Total_Amount += Objgp.payable_total_amount;
+                        Total_Amount += Objgp.total_amount;
+                        Actual_Payable_Total_Amount += Objgp.payable_total_amount;
 
                         lst.Add(
                             new customer_combine()
@@ -404,9 +404,9 @@ namespace LanriVex_ver_1._0.Controllers
                                 
                                 Pending_Dues = Objcs.Pending_Dues,
                                 Prev_Dues=Objcs.Prev_Dues,
-                                Total_Amount=Helper.Total_Amount,
+                                Total_Amount=Total_Amount,
                                 Actual_Total_Amount_Payable=Objgp.payable_total_amount,
-                                Actual_Payable_Sum = Helper.Actual_Payable_Total_Amount
+                                Actual_Payable_Sum = Actual_Payable_Total_Amount
 
                             });
 

@@ -52,9 +52,10 @@ namespace LanriVex_ver_1._0.Controllers
 
             }
 
-            catch (System.Data.Entity.Core.EntityCommandExecutionException)
+            catch (System.Data.Entity.Core.EntityCommandExecutionException ex)
             {
-                return View();
+                TempData["ece"] = ex.InnerException.Message;
+                return RedirectToAction("dberror", "Helper");
 
             }
             return View();
@@ -819,6 +820,11 @@ namespace LanriVex_ver_1._0.Controllers
                     {
 
                         var invoice = db.sale_bill_detail.Find(Convert.ToInt32(RowId));
+                        if (invoice == null)
+                        {
+                            Helper.Msg = "Error: Invalid Operation...";
+                            return new JsonResult { Data = new { verify = Helper.Msg }, JsonRequestBehavior = JsonRequestBehavior.AllowGet };
+                        }
 
                         Helper.Total_Amount = Helper.Total_Amount - invoice.amount;
                         Helper.Total_qty = Helper.Total_qty - invoice.qty;

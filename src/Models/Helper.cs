@@ -1,55 +1,56 @@
+using System.Web;
+using System.Web.SessionState;
+
 namespace LanriVex_ver_1._0.Models
 {
     /// <summary>
-    /// Static members are shared by every request and user in the process, and they keep their
-    /// values between requests.
+    /// Members are kept in the session of the user who makes the request, so that each user's sale
+    /// keeps its own values between that user's requests.
     /// </summary>
     public static class Helper
     {
-        private static int? total_Amount;
-        private static int? actual_Payable_Total_Amount;
-        private static int? total_qty;
         /// <summary>
-        /// Counter starts at 0 and NotExist starts at false. Nothing here ever resets them.
+        /// Counter starts at 0 and NotExist starts at false in a new session. Nothing here ever resets them.
         /// </summary>
-        private static int counter;
-        private static string msg;
-        private static bool notExist;
+        private static HttpSessionState Session
+        {
+            get { return HttpContext.Current.Session; }
+        }
 
         public static int? Total_Amount
         {
-            get { return total_Amount; }
-            set { total_Amount = value; }
+            get { return (int?)Session["Total_Amount"]; }
+            set { Session["Total_Amount"] = value; }
         }
 
         public static int? Actual_Payable_Total_Amount
         {
-            get { return actual_Payable_Total_Amount; }
-            set { actual_Payable_Total_Amount = value; }
+            get { return (int?)Session["Actual_Payable_Total_Amount"]; }
+            set { Session["Actual_Payable_Total_Amount"] = value; }
         }
 
         public static int? Total_qty
         {
-            get { return total_qty; }
-            set { total_qty = value; }
+            get { return (int?)Session["Total_qty"]; }
+            set { Session["Total_qty"] = value; }
         }
 
         public static int Counter
         {
-            get { return counter; }
-            set { counter = value; }
+            get { return (int)(Session["Counter"] ?? 0); }
+            set { Session["Counter"] = value; }
         }
 
         public static string Msg
         {
-            get { return msg; }
-            set { msg = value; }
+            get { return (string)Session["Msg"]; }
+            set { Session["Msg"] = value; }
         }
 
         public static bool NotExist
         {
-            get { return notExist; }
-            set { notExist = value; }
+            get { return (bool)(Session["NotExist"] ?? false); }
+            set { Session["NotExist"] = value; }
         }
     }
 }

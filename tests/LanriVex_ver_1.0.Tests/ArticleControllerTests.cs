@@ -14,6 +14,7 @@ namespace LanriVex_ver_1._0.Tests
         public ArticleControllerTests()
         {
             TestDatabase.Clear();
+            User();
         }
 
         private void AddBoot(string color, int price)

@@ -15,6 +15,7 @@ namespace LanriVex_ver_1._0.Tests
         public CustomerControllerTests()
         {
             TestDatabase.Clear();
+            User();
             Assert.Equal("Done Successfully...", Message(customers.Add(Form("name=Ali&mobile_no=03001234567&book_page_no=4&address=Lahore"))));
         }
 
@@ -52,6 +53,7 @@ namespace LanriVex_ver_1._0.Tests
             Assert.Equal("Please Fill All Fields...", Message(customers.Add_Special(Form("cus_name=Ali&artical_no=7&artical_name=Boot&price=&discount=&disc_for_all="))));
             Assert.Equal("Please Fill All Fields...", Message(customers.Add_Pendings(Form("cus_name=Ali&invoice_no=1&artical_no=7&artical_name=Boot&color=Red&qty=&amount=5&date=dd/mm/yyyy"))));
             Assert.Equal("Please Fill All Fields...", Message(customers.Add_Reciepts(Form("cus_name=Ali&dues=0&Pending_Amount=0&dues_payment=1&claim=&pending_payment=0&remaining=0&date=2026-12-01"))));
+            Assert.Equal("Please Fill All Fields...", Message(customers.Add_Reciepts(Form("cus_name=Ali&dues=0&Pending_Amount=0&dues_payment=1&claim=0&pending_payment=0&remaining=0&date="))));
             Assert.Equal("Please Fill Necessary Fields...", Message(customers.Edit_Reciepts(Form("cus_name=Ali&dues=&Pending_Amount=1"))));
             Assert.Empty((List<string>)customers.AutoGetCustomerName("B").Data);
             Assert.Empty(Search("Ali", "Special_Detail"));
@@ -75,9 +77,10 @@ namespace LanriVex_ver_1._0.Tests
             Bill(1, "Ali", false);
             customers.Add_Pendings(Form("cus_name=Ali&invoice_no=1&artical_no=7&artical_name=Boot&color=Red&qty=1&amount=50&date=dd/mm/yyyy"));
             customers.Add_Pendings(Form("cus_name=Ali&invoice_no=1&artical_no=7&artical_name=Boot&color=Red&qty=2&amount=20&date=2026-11-25"));
+            customers.Add_Pendings(Form("cus_name=Ali&invoice_no=1&artical_no=7&artical_name=Boot&color=Red&qty=1&amount=5&date="));
 
-            Assert.Equal(70, Search("Ali", "Net_Pendings").Single().Remaining_Pending_Amount);
-            Assert.Equal(new[] { "2026-11-25 20", DateTime.Now.ToString("yyyy-MM-dd") + " 50" },
+            Assert.Equal(75, Search("Ali", "Net_Pendings").Single().Remaining_Pending_Amount);
+            Assert.Equal(new[] { "2026-11-25 20", DateTime.Now.ToString("yyyy-MM-dd") + " 50", DateTime.Now.ToString("yyyy-MM-dd") + " 5" },
                 Search("Ali", "Pendings_History").Select(r => r.Date.ToString("yyyy-MM-dd") + " " + r.Amount));
 
             Assert.Equal("Done Successfully...", Message(customers.Edit_Pendings(Form("cus_name=Ali&amount=60"))));

@@ -2,7 +2,7 @@ using System.Web.Mvc;
 using LanriVex_ver_1._0.Controllers.Errors;
 using Xunit;
 
-// The controllers share the static Helper state and one database: tests run one at a time.
+// The tests share one database and the current request: they run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace LanriVex_ver_1._0.Tests

@@ -1,4 +1,9 @@
+using System;
+using System.IO;
+using System.Web;
 using System.Web.Mvc;
+using System.Web.SessionState;
+using LanriVex_ver_1._0.Models;
 
 namespace LanriVex_ver_1._0.Tests
 {
@@ -20,6 +25,26 @@ namespace LanriVex_ver_1._0.Tests
                 form.Add(pair[0], pair[1]);
             }
             return form;
+        }
+
+        /// <summary>
+        /// A user of the site: a request with a session of its own (where Helper keeps its values), made
+        /// the current one. Under Mono a current request sends configuration reads to the web
+        /// configuration, so a first query lets EF read the tests' connection string and provider
+        /// before, and the site's root is set for the reads that come after.
+        /// </summary>
+        public static HttpContext User()
+        {
+            using (var db = new WelteTraDBEntities3())
+            {
+                db.customers.Find("");
+            }
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            var context = new HttpContext(new HttpRequest("", "http://localhost", ""), new HttpResponse(TextWriter.Null));
+            SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("user", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            return HttpContext.Current = context;
         }
 
         public static string Message(ActionResult result)

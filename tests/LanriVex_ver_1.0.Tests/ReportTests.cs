@@ -17,6 +17,7 @@ namespace LanriVex_ver_1._0.Tests
         public ReportTests()
         {
             TestDatabase.Clear();
+            User();
             foreach (var name in new[] { "Ali", "Bilal" })
             {
                 TestDatabase.Execute("INSERT INTO customer (c_name) VALUES (@p0)", name);

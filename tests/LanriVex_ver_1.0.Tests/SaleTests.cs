@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Web;
 using System.Web.Mvc;
 using LanriVex_ver_1._0.Controllers;
 using LanriVex_ver_1._0.Models;
@@ -16,6 +17,7 @@ namespace LanriVex_ver_1._0.Tests
         public SaleTests()
         {
             TestDatabase.Clear();
+            User();
             var articles = new ArticleController();
             var customers = new CustomerController();
             customers.Add(Form("name=Ali&mobile_no=1&book_page_no=1&address=x"));
@@ -86,6 +88,7 @@ namespace LanriVex_ver_1._0.Tests
             SellTwoLines();
 
             var totals = (List<weekly_report>)home.delete("2").Data;
+            Assert.Equal("Error: Invalid Operation...", Answer(home.delete("2").Data));
 
             Assert.Equal("180 2", totals[0].Total_Amount + " " + totals[0].Total_Items);
             Assert.Equal(new[] { "Ali 2 180 205 False" }, Bill(1));
@@ -122,8 +125,32 @@ namespace LanriVex_ver_1._0.Tests
 
         private string Verify(int invoice, string name)
         {
-            var answer = home.verify(invoice, name).Data;
+            return Answer(home.verify(invoice, name).Data);
+        }
+
+        private static string Answer(object answer)
+        {
             return (string)answer.GetType().GetProperty("verify").GetValue(answer);
+        }
+
+        [Fact]
+        public void Two_users_selling_at_once_keep_their_own_bills_and_totals()
+        {
+            var ali = User();
+            OpenSale();
+            Line("Sale", Fields(1, "Ali", 7, "Boot", 2, "Red"));
+            var bilal = User();
+            Assert.Equal(2, OpenSale());
+            new CustomerController().pending_bills("Ali");
+            HttpContext.Current = ali;
+            var second = (List<Sale_Details>)Line("Sale", Fields(1, "Ali", 8, "Shoe", 1, "Black"));
+            HttpContext.Current = bilal;
+            var other = (List<Sale_Details>)Line("Sale", Fields(2, "Bilal", 7, "Boot", 1, "Red"));
+
+            Assert.Equal("2 3 225", second[0].Counter + " " + second[0].Total_Qty + " " + second[0].Total_Amount);
+            Assert.Equal("1 1 90", other[0].Counter + " " + other[0].Total_Qty + " " + other[0].Total_Amount);
+            Assert.Equal(new[] { "Ali 3 225 205 False" }, Bill(1));
+            Assert.Equal(new[] { "Bilal 1 90 90 False" }, Bill(2));
         }
 
         [Fact]
