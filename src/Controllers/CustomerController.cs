@@ -358,8 +358,8 @@ namespace LanriVex_ver_1._0.Controllers
 
             
 
-            int? Total_Amount = 0;
-            int? Actual_Payable_Total_Amount = 0;
+            int? total_Amount = 0;
+            int? actual_Payable_Total_Amount = 0;
             
             using (WelteTraDBEntities3 CustomerDb = new WelteTraDBEntities3())
             {
@@ -390,8 +390,8 @@ namespace LanriVex_ver_1._0.Controllers
 
                         i = 1;
 
-                        Total_Amount += Objgp.total_amount;
-                        Actual_Payable_Total_Amount += Objgp.payable_total_amount;
+                        total_Amount += Objgp.total_amount;
+                        actual_Payable_Total_Amount += Objgp.payable_total_amount;
 
                         lst.Add(
                             new customer_combine()
@@ -404,9 +404,9 @@ namespace LanriVex_ver_1._0.Controllers
                                 
                                 Pending_Dues = Objcs.Pending_Dues,
                                 Prev_Dues=Objcs.Prev_Dues,
-                                Total_Amount=Total_Amount,
+                                Total_Amount=total_Amount,
                                 Actual_Total_Amount_Payable=Objgp.payable_total_amount,
-                                Actual_Payable_Sum = Actual_Payable_Total_Amount
+                                Actual_Payable_Sum = actual_Payable_Total_Amount
 
                             });
 

@@ -28,12 +28,11 @@ namespace LanriVex_ver_1._0.Tests
         }
 
         /// <summary>
-        /// A user of the site: a request with a session of its own (where Helper keeps its values), made
-        /// the current one. Under Mono a current request sends configuration reads to the web
-        /// configuration, so a first query lets EF read the tests' connection string and provider
-        /// before, and the site's root is set for the reads that come after.
+        /// Under Mono a current request (see User) sends configuration reads to the web configuration,
+        /// so once, before any request, a first query lets EF read the tests' connection string and
+        /// provider, and the site's root is set for the reads that come after.
         /// </summary>
-        public static HttpContext User()
+        static Page()
         {
             using (var db = new WelteTraDBEntities3())
             {
@@ -41,6 +40,11 @@ namespace LanriVex_ver_1._0.Tests
             }
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
             AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+        }
+
+        /// <summary>A user of the site: a request with a session of its own (where Helper keeps its values), made the current one.</summary>
+        public static HttpContext User()
+        {
             var context = new HttpContext(new HttpRequest("", "http://localhost", ""), new HttpResponse(TextWriter.Null));
             SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("user", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
