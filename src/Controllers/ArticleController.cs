@@ -75,9 +75,9 @@ namespace LanriVex_ver_1._0.Controllers
                     a1.pair_rate = Convert.ToInt32(fc["price"]);
                     a1.pair_disc = Convert.ToInt32(fc["discount"]);
                     a1.a_status = true;
-                    int albha = be3.Update_Artical(a1.artical_no, a1.artical_name, a1.color, a1.stock_in_danger_limit, a1.pair_rate, a1.pair_disc, a1.a_status);
+                    int result = be3.Update_Artical(a1.artical_no, a1.artical_name, a1.color, a1.stock_in_danger_limit, a1.pair_rate, a1.pair_disc, a1.a_status);
                     be3.SaveChanges();
-                    if (albha != 1)
+                    if (result != 1)
                     {
                         ViewBag.Title = "Error:";
                         ViewBag.ex = "You Entered Wrong Artical Number OR Artical Name OR Color ...";
@@ -148,9 +148,9 @@ namespace LanriVex_ver_1._0.Controllers
                     s1.artical_name = fc["artical_name"];
                     s1.color = fc["color"];
                     s1.qty = Convert.ToInt32(fc["qty"]);
-                    int albha = be3.Edit_Stock(s1.artical_no, s1.artical_name, s1.qty, s1.color);
+                    int result = be3.Edit_Stock(s1.artical_no, s1.artical_name, s1.qty, s1.color);
                     be3.SaveChanges();
-                    if (albha != 1)
+                    if (result != 1)
                     {
                         ViewBag.Title = "Error:";
                         ViewBag.ex = "You Entered Wrong Artical Number OR Artical Name OR Color ...";
