@@ -64,7 +64,7 @@ namespace LanriVex_ver_1._0.Controllers
         public JsonResult Sale_Detail(string funcParam)
         {
             Helper.Msg = null;
-            string[] rote = funcParam.Split('&', '=');
+            string[] values = funcParam.Split('&', '=');
             WelteTraDBEntities3 db = new WelteTraDBEntities3();
             try
             {
@@ -73,7 +73,7 @@ namespace LanriVex_ver_1._0.Controllers
 
 
 
-                if (rote[5] == "" || rote[7] == "" || rote[1] == "" || rote[3] == "" || rote[9] == "" || rote[11] == "")
+                if (values[5] == "" || values[7] == "" || values[1] == "" || values[3] == "" || values[9] == "" || values[11] == "")
                 {
                     Helper.Msg = "Please Enter all records..";
                 }
@@ -81,7 +81,7 @@ namespace LanriVex_ver_1._0.Controllers
                 {
                     Sale_Details getAmount = new Sale_Details();
                     int? Record = 0;
-                    artical getPairRate = db.articals.Find(Convert.ToInt32(rote[5]), rote[7], rote[11]);
+                    artical getPairRate = db.articals.Find(Convert.ToInt32(values[5]), values[7], values[11]);
                     int? MAX_ID = db.sale_bill_detail.Max(p => (int?)p.sb_id);
 
                     if (MAX_ID == null)
@@ -94,7 +94,7 @@ namespace LanriVex_ver_1._0.Controllers
                     }
 
 
-                    var pairdisc = db.Get_Disc_For_SpecialCustomers(Convert.ToInt32(rote[5]), rote[7], rote[3]);
+                    var pairdisc = db.Get_Disc_For_SpecialCustomers(Convert.ToInt32(values[5]), values[7], values[3]);
                     int? spl_disc = 0;
 
                     foreach (var item in pairdisc)
@@ -118,8 +118,8 @@ namespace LanriVex_ver_1._0.Controllers
                     {
                         getAmount.Pair_Rate = getPairRate.pair_rate;
                         getAmount.Pair_Disc = getPairRate.pair_disc;
-                        getAmount.Amount = Convert.ToInt32(rote[9]) * (getAmount.Pair_Rate - getAmount.Pair_Disc);
-                        Record = Convert.ToInt32(rote[9]) * (getAmount.Pair_Rate - Convert.ToInt32(spl_disc));
+                        getAmount.Amount = Convert.ToInt32(values[9]) * (getAmount.Pair_Rate - getAmount.Pair_Disc);
+                        Record = Convert.ToInt32(values[9]) * (getAmount.Pair_Rate - Convert.ToInt32(spl_disc));
 
                     }
 
@@ -130,18 +130,18 @@ namespace LanriVex_ver_1._0.Controllers
 
 
                     Helper.Total_Amount = Helper.Total_Amount + getAmount.Amount;
-                    Helper.Total_qty = Helper.Total_qty + Convert.ToInt32(rote[9]);
+                    Helper.Total_qty = Helper.Total_qty + Convert.ToInt32(values[9]);
                     Helper.Actual_Payable_Total_Amount = Helper.Actual_Payable_Total_Amount + Record;
 
                     data.Add(new Sale_Details()
                     {
 
-                        Invoice_No = Convert.ToInt32(rote[1]),
-                        Cus_Name = rote[3],
-                        Artical_No = Convert.ToInt32(rote[5]),
-                        Artical_Name = rote[7],
-                        Qty = Convert.ToInt32(rote[9]),
-                        Color = rote[11],
+                        Invoice_No = Convert.ToInt32(values[1]),
+                        Cus_Name = values[3],
+                        Artical_No = Convert.ToInt32(values[5]),
+                        Artical_Name = values[7],
+                        Qty = Convert.ToInt32(values[9]),
+                        Color = values[11],
 
                         Pair_Rate = getAmount.Pair_Rate,
                         Pair_Disc = getAmount.Pair_Disc,
@@ -207,22 +207,22 @@ namespace LanriVex_ver_1._0.Controllers
 
         public JsonResult Stock(string articals)
         {
-            string[] rote = articals.Split('&', '=');
+            string[] values = articals.Split('&', '=');
             try
             {
                 using (WelteTraDBEntities3 db = new WelteTraDBEntities3())
                 {
                     Sale_Details data = new Sale_Details();
-                    if(rote[5] == "")
+                    if(values[5] == "")
                     {
-                        rote[5] = "0";
+                        values[5] = "0";
                     }
 
                     stock find = new stock()
                     {
 
-                        artical_no = Convert.ToInt32(rote[5]),
-                        artical_name = rote[7]
+                        artical_no = Convert.ToInt32(values[5]),
+                        artical_name = values[7]
                     };
 
                     var find1 = db.stocks.Where(s => s.artical_no == find.artical_no && s.artical_name == find.artical_name);
@@ -305,7 +305,7 @@ namespace LanriVex_ver_1._0.Controllers
         public JsonResult Sale_Return_Detail(string funcParam)
         {
             Helper.Msg = null;
-            string[] rote = funcParam.Split('&', '=');
+            string[] values = funcParam.Split('&', '=');
             WelteTraDBEntities3 db = new WelteTraDBEntities3();
             try
             {
@@ -314,20 +314,20 @@ namespace LanriVex_ver_1._0.Controllers
 
 
 
-                if (rote[5] == "" || rote[7] == "" || rote[1] == "" || rote[3] == "" || rote[9] == "" || rote[11] == "")
+                if (values[5] == "" || values[7] == "" || values[1] == "" || values[3] == "" || values[9] == "" || values[11] == "")
                 {
                     Helper.Msg = "Please Enter all records..";
-                    rote[5] = "11111";
-                    rote[9] = "0";
+                    values[5] = "11111";
+                    values[9] = "0";
                     Helper.Counter = Helper.Counter - 1;
                 }
                 else
                 {
                     Sale_Details getAmount = new Sale_Details();
                     int? Record = 0;
-                    artical getPairRate = db.articals.Find(Convert.ToInt32(rote[5]), rote[7], rote[11]);
+                    artical getPairRate = db.articals.Find(Convert.ToInt32(values[5]), values[7], values[11]);
 
-                    var pairdisc = db.Get_Disc_For_SpecialCustomers(Convert.ToInt32(rote[5]), rote[7], rote[3]);
+                    var pairdisc = db.Get_Disc_For_SpecialCustomers(Convert.ToInt32(values[5]), values[7], values[3]);
                     int? spl_disc = 0;
 
                     foreach (var item in pairdisc)
@@ -350,24 +350,24 @@ namespace LanriVex_ver_1._0.Controllers
                     {
                         getAmount.Pair_Rate = getPairRate.pair_rate;
                         getAmount.Pair_Disc = getPairRate.pair_disc;
-                        getAmount.Amount = Convert.ToInt32(rote[9]) * (getAmount.Pair_Rate - getAmount.Pair_Disc);
-                        Record = Convert.ToInt32(rote[9]) * (getAmount.Pair_Rate - Convert.ToInt32(spl_disc));
+                        getAmount.Amount = Convert.ToInt32(values[9]) * (getAmount.Pair_Rate - getAmount.Pair_Disc);
+                        Record = Convert.ToInt32(values[9]) * (getAmount.Pair_Rate - Convert.ToInt32(spl_disc));
 
                     }
 
                     Helper.Total_Amount = Helper.Total_Amount + getAmount.Amount;
-                    Helper.Total_qty = Helper.Total_qty + Convert.ToInt32(rote[9]);
+                    Helper.Total_qty = Helper.Total_qty + Convert.ToInt32(values[9]);
                     Helper.Actual_Payable_Total_Amount = Helper.Actual_Payable_Total_Amount + Record;
 
                     data.Add(new Sale_Details()
                     {
 
-                        Invoice_No = Convert.ToInt32(rote[1]),
-                        Cus_Name = rote[3],
-                        Artical_No = Convert.ToInt32(rote[5]),
-                        Artical_Name = rote[7],
-                        Qty = Convert.ToInt32(rote[9]),
-                        Color = rote[11],
+                        Invoice_No = Convert.ToInt32(values[1]),
+                        Cus_Name = values[3],
+                        Artical_No = Convert.ToInt32(values[5]),
+                        Artical_Name = values[7],
+                        Qty = Convert.ToInt32(values[9]),
+                        Color = values[11],
 
                         Pair_Rate = getAmount.Pair_Rate,
                         Pair_Disc = getAmount.Pair_Disc,
