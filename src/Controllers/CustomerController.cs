@@ -765,9 +765,9 @@ namespace LanriVex_ver_1._0.Controllers
                     return exp;
                 }
             }
-            m<int> itemQuantityModel = new m<int>(result);
+            Value_Model<int> remainingAmount = new Value_Model<int>(result);
             JsonResult Aduser = new JsonResult();
-            Aduser.Data = itemQuantityModel;
+            Aduser.Data = remainingAmount;
             Aduser.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
             return Aduser;
 

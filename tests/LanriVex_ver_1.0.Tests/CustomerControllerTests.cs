@@ -91,13 +91,13 @@ namespace LanriVex_ver_1._0.Tests
         public void A_payment_leaves_dues_and_pending_that_add_up_to_the_remaining_amount()
         {
             customers.Edit_Reciepts(Form("cus_name=Ali&dues=100&Pending_Amount=60"));
-            var remaining = ((m<int>)customers.Get_Remaining_Amount("100", "5", "60", "10", "20").Data).Value;
+            var remaining = ((Value_Model<int>)customers.Get_Remaining_Amount("100", "5", "60", "10", "20").Data).Value;
 
             Assert.Equal(125, remaining);
             Assert.Equal("Done Successfully...", Message(customers.Add_Reciepts(Form(
                 "cus_name=Ali&dues=100&Pending_Amount=60&dues_payment=20&claim=5&pending_payment=10&remaining=125&date=2026-12-01"))));
             Assert.Equal("75.00 50", Balance("Ali"));
-            Assert.Equal(0, ((m<int>)customers.Get_Remaining_Amount("100", "", "60", "10", "20").Data).Value);
+            Assert.Equal(0, ((Value_Model<int>)customers.Get_Remaining_Amount("100", "", "60", "10", "20").Data).Value);
         }
 
         [Fact]

@@ -3,9 +3,9 @@ namespace LanriVex_ver_1._0.Models
     /// <summary>
     /// Carries one value to the page as JSON: { "Value": ... }.
     /// </summary>
-    public class m<T>
+    public class Value_Model<T>
     {
-        public m(T value)
+        public Value_Model(T value)
         {
             Value = value;
         }
