@@ -30,8 +30,7 @@ namespace LanriVex_ver_1._0.Controllers
                     if (fc["name"] == "" || fc["mobile_no"] == "" || fc["book_page_no"] == "" || fc["address"] == "")
                     {
                         ViewBag.Title = "Warning!";
-                        dynamic ex ="Please Fill All Fields...";
-                        ViewBag.ex = ex;
+                        ViewBag.ex = "Please Fill All Fields...";
                         return View();
                     }
                  else
@@ -51,14 +50,12 @@ namespace LanriVex_ver_1._0.Controllers
                 catch (System.Data.Entity.Core.EntityCommandExecutionException)
                 {
                     ViewBag.Title = "Error:";
-                    dynamic ex = "Customer is Already Exist...";
-                    ViewBag.ex = ex;
+                    ViewBag.ex = "Customer is Already Exist...";
                     return View();
                 }
                
                 ViewBag.Title = "Congratulation:";
-                dynamic ex1 = "Done Successfully...";
-                ViewBag.ex = ex1;
+                ViewBag.ex = "Done Successfully...";
                 return View();
                
 
@@ -76,8 +73,7 @@ namespace LanriVex_ver_1._0.Controllers
                     if (fc["name"] == "" || fc["mobile_no"] == "" || fc["book_page_no"] == "" || fc["address"] == "")
                     {
                         ViewBag.Title = "Warning!";
-                        dynamic ex = "Please Fill All Fields...";
-                        ViewBag.ex = ex;
+                        ViewBag.ex = "Please Fill All Fields...";
                         return View();
                     }
                     else
@@ -93,8 +89,7 @@ namespace LanriVex_ver_1._0.Controllers
                         if (result != 1)
                         {
                             ViewBag.Title = "Error:";
-                            dynamic ex = "You Entered Wrong Customer Name...";
-                            ViewBag.ex = ex;
+                            ViewBag.ex = "You Entered Wrong Customer Name...";
                             return View();
                         }
                     }
@@ -103,14 +98,12 @@ namespace LanriVex_ver_1._0.Controllers
                 catch (System.Data.Entity.Core.EntityCommandExecutionException e)
                 {
                     ViewBag.Title = "Error:";
-                    dynamic ex = e.InnerException.Message;
-                    ViewBag.ex = ex;
+                    ViewBag.ex = e.InnerException.Message;
                     return View();
                 }
 
                 ViewBag.Title = "Congratulation:";
-                dynamic ex1 = "Update Successfully...";
-                ViewBag.ex = ex1;
+                ViewBag.ex = "Update Successfully...";
                 return View();
 
 
@@ -129,8 +122,7 @@ namespace LanriVex_ver_1._0.Controllers
                     if (fc["cus_name"] == "" || fc["artical_no"] == "" || fc["artical_name"] == "" || fc["discount"] == "")
                     {
                         ViewBag.Title = "Warning!";
-                        dynamic ex = "Please Fill All Fields...";
-                        ViewBag.ex = ex;
+                        ViewBag.ex = "Please Fill All Fields...";
                         return View();
                     }
                     else
@@ -175,14 +167,12 @@ namespace LanriVex_ver_1._0.Controllers
                 catch (System.Data.Entity.Core.EntityCommandExecutionException e)
                 {
                     ViewBag.Title = "Error:";
-                    dynamic ex = e.InnerException.Message;
-                    ViewBag.ex = ex;
+                    ViewBag.ex = e.InnerException.Message;
                     return View();
                 }
 
                 ViewBag.Title = "Congratulation:";
-                dynamic ex1 = "Done Successfully...";
-                ViewBag.ex = ex1;
+                ViewBag.ex = "Done Successfully...";
                 return View();
 
 
@@ -201,8 +191,7 @@ namespace LanriVex_ver_1._0.Controllers
                     if (fc["cus_name"] == "" || fc["artical_no"] == "" || fc["artical_name"] == "" || fc["invoice_no"] == "" || fc["color"] == "" || fc["qty"] == "" || fc["amount"] == "")
                     {
                         ViewBag.Title = "Warning!";
-                        dynamic ex = "Please Fill All Fields...";
-                        ViewBag.ex = ex;
+                        ViewBag.ex = "Please Fill All Fields...";
                         return View();
                     }
                     else
@@ -236,14 +225,12 @@ namespace LanriVex_ver_1._0.Controllers
                 catch (System.Data.Entity.Core.EntityCommandExecutionException e)
                 {
                     ViewBag.Title = "Error:";
-                    dynamic ex = e.InnerException.Message;
-                    ViewBag.ex = ex;
+                    ViewBag.ex = e.InnerException.Message;
                     return View();
                 }
 
                 ViewBag.Title = "Congratulation:";
-                dynamic ex1 = "Done Successfully...";
-                ViewBag.ex = ex1;
+                ViewBag.ex = "Done Successfully...";
                 return View();
 
 
@@ -261,8 +248,7 @@ namespace LanriVex_ver_1._0.Controllers
                     if (fc["cus_name"] == "" || fc["amount"] == "")
                     {
                         ViewBag.Title = "Warning!";
-                        dynamic ex = "Please Fill All Fields...";
-                        ViewBag.ex = ex;
+                        ViewBag.ex = "Please Fill All Fields...";
                         return View();
                     }
                     else
@@ -281,14 +267,12 @@ namespace LanriVex_ver_1._0.Controllers
                 catch (System.Data.Entity.Core.EntityCommandExecutionException e)
                 {
                     ViewBag.Title = "Error:";
-                    dynamic ex = e.InnerException.Message;
-                    ViewBag.ex = ex;
+                    ViewBag.ex = e.InnerException.Message;
                     return View();
                 }
 
                 ViewBag.Title = "Congratulation:";
-                dynamic ex1 = "Done Successfully...";
-                ViewBag.ex = ex1;
+                ViewBag.ex = "Done Successfully...";
                 return View();
 
 
@@ -307,8 +291,7 @@ namespace LanriVex_ver_1._0.Controllers
                     if (fc["cus_name"] == "" || fc["dues"] == "" || fc["Pending_Amount"] == "" || fc["dues_payment"] == "" || fc["claim"] == "" || fc["pending_payment"]=="" || fc["remaining"] == "" || fc["date"] == "")
                     {
                         ViewBag.Title = "Warning!";
-                        dynamic ex = "Please Fill All Fields...";
-                        ViewBag.ex = ex;
+                        ViewBag.ex = "Please Fill All Fields...";
                         return View();
                     }
                     else
@@ -333,14 +316,12 @@ namespace LanriVex_ver_1._0.Controllers
                 catch (System.Data.Entity.Core.EntityCommandExecutionException e)
                 {
                     ViewBag.Title = "Error:";
-                    dynamic ex = e.InnerException.Message;
-                    ViewBag.ex = ex;
+                    ViewBag.ex = e.InnerException.Message;
                     return View();
                 }
 
                 ViewBag.Title = "Congratulation:";
-                dynamic ex1 = "Done Successfully...";
-                ViewBag.ex = ex1;
+                ViewBag.ex = "Done Successfully...";
                 return View();
 
 
@@ -462,8 +443,7 @@ namespace LanriVex_ver_1._0.Controllers
                     if (fc["cus_name"] == "" || fc["Pending_Amount"] == "" || fc["dues"] == "")
                     {
                         ViewBag.Title = "Warning!";
-                        dynamic ex = "Please Fill Necessary Fields...";
-                        ViewBag.ex = ex;
+                        ViewBag.ex = "Please Fill Necessary Fields...";
                         return View();
                     }
                     else
@@ -482,15 +462,13 @@ namespace LanriVex_ver_1._0.Controllers
                 catch (System.Data.Entity.Core.EntityCommandExecutionException e)
                 {
                     ViewBag.Title = "Error:";
-                    dynamic ex = e.InnerException.Message;
-                    ViewBag.ex = ex;
+                    ViewBag.ex = e.InnerException.Message;
                     return View();
                 }
                 if (result > 0)
                 {
                     ViewBag.Title = "Congratulation:";
-                    dynamic ex = "Overall Dues Updated Successfully...";
-                    ViewBag.ex = ex;
+                    ViewBag.ex = "Overall Dues Updated Successfully...";
                 }
                 
             }
