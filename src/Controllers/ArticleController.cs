@@ -173,8 +173,7 @@ namespace LanriVex_ver_1._0.Controllers
         [HttpPost]
         public JsonResult artical_search(string funcParam)
         {
-            string str=funcParam;
-            string[] search_Parameters = str.Split(new[] { '=', '&' });
+            string[] search_Parameters = funcParam.Split(new[] { '=', '&' });
             List<artical_search_combine> AcsList = new List<artical_search_combine>();
             WelteTraDBEntities3 be3 = new WelteTraDBEntities3();
             try

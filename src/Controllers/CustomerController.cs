@@ -334,7 +334,6 @@ namespace LanriVex_ver_1._0.Controllers
         
         public JsonResult pending_bills(string funcParam)
         {
-            String strquery = funcParam;
 
 
             
@@ -346,8 +345,8 @@ namespace LanriVex_ver_1._0.Controllers
             {
                 try
                 {
-                  var customers = CustomerDb.get_pending_bills(strquery);
-                  var detail = CustomerDb.reciepts.Find(strquery);
+                  var customers = CustomerDb.get_pending_bills(funcParam);
+                  var detail = CustomerDb.reciepts.Find(funcParam);
                   customer_combine Objcs = new customer_combine();
                   if (detail == null)
                   {

@@ -212,7 +212,6 @@ namespace LanriVex_ver_1._0.Controllers
             {
                 using (WelteTraDBEntities3 db = new WelteTraDBEntities3())
                 {
-                    Sale_Details data = new Sale_Details();
                     if(values[5] == "")
                     {
                         values[5] = "0";
@@ -766,10 +765,7 @@ namespace LanriVex_ver_1._0.Controllers
                 Helper.Msg = "";
                 using (WelteTraDBEntities3 db = new WelteTraDBEntities3())
                 {
-                    string in_name = name;
-
-                    int? in_invoice = invoice;
-                    int? ret = db.sale_verification(invoice, in_name);
+                    int? ret = db.sale_verification(invoice, name);
                     if (ret > 0)
                     {
                         Helper.Msg = "Verify Successfully...";
