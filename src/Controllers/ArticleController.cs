@@ -310,7 +310,7 @@ namespace LanriVex_ver_1._0.Controllers
             string articalNo = artical;
             string articalName = articalname;
 
-            List<string> articalNames = new List<string>();
+            List<string> articalColors = new List<string>();
 
             using (WelteTraDBEntities3 be3 = new WelteTraDBEntities3())
             {
@@ -327,7 +327,7 @@ namespace LanriVex_ver_1._0.Controllers
                         {
                             foreach (string Result in s1)
                             {
-                                articalNames.Add(Result);
+                                articalColors.Add(Result);
                             }
                         }
                     }
@@ -339,7 +339,7 @@ namespace LanriVex_ver_1._0.Controllers
 
                 }
 
-                return new JsonResult { Data = articalNames, JsonRequestBehavior = JsonRequestBehavior.AllowGet };
+                return new JsonResult { Data = articalColors, JsonRequestBehavior = JsonRequestBehavior.AllowGet };
             }
         }
     }

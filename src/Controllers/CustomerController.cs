@@ -414,10 +414,10 @@ namespace LanriVex_ver_1._0.Controllers
                     }
 
 
-                    JsonResult ADUserData = new JsonResult();
-                    ADUserData.Data = lst;
-                    ADUserData.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
-                    return ADUserData;
+                    JsonResult json = new JsonResult();
+                    json.Data = lst;
+                    json.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
+                    return json;
                 }
 
                 catch (System.Data.Entity.Core.EntityCommandExecutionException ex)
@@ -479,7 +479,7 @@ namespace LanriVex_ver_1._0.Controllers
         {
             string[] values = funcParam.Split(new char[] { '&', '=' });
 
-            List<customer_search_combine> customerControls = new List<customer_search_combine>();
+            List<customer_search_combine> searchRows = new List<customer_search_combine>();
 
 
             WelteTraDBEntities3 CustomerDb = new WelteTraDBEntities3();
@@ -490,7 +490,7 @@ namespace LanriVex_ver_1._0.Controllers
 
                 if (values[1] == "" || values[3] == "")
                 {
-                    customerControls.Add(new customer_search_combine()
+                    searchRows.Add(new customer_search_combine()
                     {
                         Name = "0",
 
@@ -526,7 +526,7 @@ namespace LanriVex_ver_1._0.Controllers
                         if (cs != null)
                         {
 
-                            customerControls.Add(new customer_search_combine()
+                            searchRows.Add(new customer_search_combine()
                             {
                                 Name = cs.c_name,
 
@@ -552,7 +552,7 @@ namespace LanriVex_ver_1._0.Controllers
                         {
                             foreach (var cs in customers)
                             {
-                                customerControls.Add(new customer_search_combine()
+                                searchRows.Add(new customer_search_combine()
                                 {
                                     Name = cs.c_name,
 
@@ -576,7 +576,7 @@ namespace LanriVex_ver_1._0.Controllers
                         if (cs != null)
                         {
 
-                            customerControls.Add(new customer_search_combine()
+                            searchRows.Add(new customer_search_combine()
                             {
                                 Name = cs.c_name,
 
@@ -596,7 +596,7 @@ namespace LanriVex_ver_1._0.Controllers
                         {
                             foreach (var cs in customers)
                             {
-                                customerControls.Add(new customer_search_combine()
+                                searchRows.Add(new customer_search_combine()
                                 {
                                     Name = cs.c_name,
 
@@ -622,7 +622,7 @@ namespace LanriVex_ver_1._0.Controllers
                         if (cs != null)
                         {
 
-                            customerControls.Add(new customer_search_combine()
+                            searchRows.Add(new customer_search_combine()
                             {
                                 Name = cs.c_name,
                                 Remaining_amount=cs.dues,
@@ -636,10 +636,10 @@ namespace LanriVex_ver_1._0.Controllers
                     
                     }
                 }
-                JsonResult Aduser = new JsonResult();
-                Aduser.Data = customerControls;
-                Aduser.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
-                return Aduser;
+                JsonResult json = new JsonResult();
+                json.Data = searchRows;
+                json.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
+                return json;
             }
             catch (System.Data.Entity.Core.EntityCommandExecutionException e)
             {
@@ -664,7 +664,7 @@ namespace LanriVex_ver_1._0.Controllers
         {
 
            
-            List<artical> customerControls = new List<artical>();
+            List<artical> articalPrices = new List<artical>();
             try
             {
 
@@ -681,13 +681,13 @@ namespace LanriVex_ver_1._0.Controllers
                         var art = CustomerDb.Get_Artical_Price(Convert.ToInt32(artical_number), artical_name);
                         if (art == null)
                         {
-                            customerControls[0].pair_rate = 0;
+                            articalPrices[0].pair_rate = 0;
                         }
                         else
                         {
                             foreach (var cs in art)
                             {
-                                customerControls.Add(new artical()
+                                articalPrices.Add(new artical()
                                 {
                                     pair_rate = cs.pair_rate
 
@@ -706,10 +706,10 @@ namespace LanriVex_ver_1._0.Controllers
                 exp.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
                 return exp;
             }
-            JsonResult Aduser = new JsonResult();
-            Aduser.Data = customerControls;
-            Aduser.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
-            return Aduser;
+            JsonResult json = new JsonResult();
+            json.Data = articalPrices;
+            json.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
+            return json;
 
         }
 
@@ -726,7 +726,7 @@ namespace LanriVex_ver_1._0.Controllers
             {
                 try
                 {
-                    using (WelteTraDBEntities3 Art = new WelteTraDBEntities3())
+                    using (WelteTraDBEntities3 CustomerDb = new WelteTraDBEntities3())
                     {
                         var payout = Convert.ToInt32(dues) + Convert.ToInt32(pendings);
                         var receiving = Convert.ToInt32(claim) + Convert.ToInt32(pending_payment) + Convert.ToInt32(dues_payment);
@@ -743,10 +743,10 @@ namespace LanriVex_ver_1._0.Controllers
                 }
             }
             Value_Model<int> remainingAmount = new Value_Model<int>(result);
-            JsonResult Aduser = new JsonResult();
-            Aduser.Data = remainingAmount;
-            Aduser.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
-            return Aduser;
+            JsonResult json = new JsonResult();
+            json.Data = remainingAmount;
+            json.JsonRequestBehavior = JsonRequestBehavior.AllowGet;
+            return json;
 
         }
 
