@@ -41,7 +41,7 @@ namespace LanriVex_ver_1._0.Controllers
                     be3.Insert_Artical(a1.artical_no, a1.artical_name, a1.color, a1.stock_in_danger_limit, a1.pair_rate, a1.pair_disc, a1.a_status);
                     be3.SaveChanges();
                 }
-                catch (System.Data.Entity.Core.EntityCommandExecutionException ex)
+                catch (System.Data.Entity.Core.EntityCommandExecutionException)
                 {
                     ViewBag.Title = "Error:";
                     ViewBag.ex = "This Artical is Already Exist...";
@@ -117,7 +117,7 @@ namespace LanriVex_ver_1._0.Controllers
                     be3.Add_Stock(s1.artical_no, s1.artical_name, s1.qty, s1.color);
                     be3.SaveChanges();
                 }
-                catch (System.Data.Entity.Core.EntityCommandExecutionException ex)
+                catch (System.Data.Entity.Core.EntityCommandExecutionException)
                 {
                     ViewBag.Title = "Error:";
                     ViewBag.ex = "This Artical is not exist...";
@@ -157,7 +157,7 @@ namespace LanriVex_ver_1._0.Controllers
                         return View();
                     }
                 }
-                catch (System.Data.Entity.Core.EntityCommandExecutionException ex)
+                catch (System.Data.Entity.Core.EntityCommandExecutionException)
                 {
                     ViewBag.Title = "Error:";
                     ViewBag.ex = "This Artical is not exist...";
